@@ -1,0 +1,47 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Shows a bottom banner half the screen wide once the ad session exists, then another after each
+/// 30 seconds.
+/// </summary>
+[Serializable]
+public class Banner : MonoBehaviour
+{
+	public float time;
+
+	public bool one;
+
+	public Banner()
+	{
+		this.one = true;
+	}
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		bool flag = true;
+		// one keeps the first banner from being created every frame.
+		if (StartRevMob.revmob != null && this.one == flag)
+		{
+			RevMobBanner revMobBanner = StartRevMob.revmob.CreateBanner(RevMob.Position.Bottom, Screen.width / 4, Screen.height - 50, Screen.width / 2, 50);
+			revMobBanner.Show();
+			this.one = false;
+		}
+		if (StartRevMob.revmob != null && this.time > 30f)
+		{
+			RevMobBanner revMobBanner2 = StartRevMob.revmob.CreateBanner(RevMob.Position.Bottom, Screen.width / 4, Screen.height - 50, Screen.width / 2, 50);
+			revMobBanner2.Show();
+			this.time = 0f;
+		}
+		// Timing counts only while this object is updating in the scene.
+		this.time += 1f * Time.deltaTime;
+	}
+
+	public virtual void Main()
+	{
+	}
+}
