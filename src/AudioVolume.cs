@@ -21,12 +21,11 @@ public class AudioVolume : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool flag = true;
 		if (AudioVolume.volume == 1)
 		{
 			AudioListener.volume = 1f;
 			// Only the toggle button swaps its sprite; other instances just apply the volume.
-			if (this.button == flag)
+			if (this.button)
 			{
 				((SpriteRenderer)this.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = this.tVolume;
 			}
@@ -34,7 +33,7 @@ public class AudioVolume : MonoBehaviour
 		else if (AudioVolume.volume == 0)
 		{
 			AudioListener.volume = 0f;
-			if (this.button == flag)
+			if (this.button)
 			{
 				((SpriteRenderer)this.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = this.fVolume;
 			}
@@ -48,14 +47,13 @@ public class AudioVolume : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-		bool flag = true;
 		// The else-if keeps a single press from flipping the value twice.
-		if (this.button == flag && AudioVolume.volume == 1)
+		if (this.button && AudioVolume.volume == 1)
 		{
 			AudioVolume.volume = 0;
 			this.savestuff();
 		}
-		else if (this.button == flag && AudioVolume.volume == 0)
+		else if (this.button && AudioVolume.volume == 0)
 		{
 			AudioVolume.volume = 1;
 			this.savestuff();

@@ -23,9 +23,8 @@ public class Banner : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// one keeps the first banner from being created every frame.
-		if (StartRevMob.revmob != null && this.one == flag)
+		if (StartRevMob.revmob != null && this.one)
 		{
 			RevMobBanner revMobBanner = StartRevMob.revmob.CreateBanner(RevMob.Position.Bottom, Screen.width / 4, Screen.height - 50, Screen.width / 2, 50);
 			revMobBanner.Show();

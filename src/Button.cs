@@ -52,17 +52,16 @@ public class Button : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-		bool flag = true;
 		if (!this.Retry && !this.Mission)
 		{
 			Application.LoadLevel(this.LevelX);
 		}
-		if (this.Retry == flag)
+		if (this.Retry)
 		{
 			Application.LoadLevel(this.RetryX);
 		}
 		// A locked entry ignores clicks.
-		if (this.Mission == flag && Button.application >= this.MissionChose)
+		if (this.Mission && Button.application >= this.MissionChose)
 		{
 			Application.LoadLevel(this.LevelX);
 		}
@@ -70,15 +69,14 @@ public class Button : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		this._application = Button.application;
 		// Locked entries show the lock sprite and hide their stars.
-		if (this.Mission == flag && Button.application < this.MissionChose)
+		if (this.Mission && Button.application < this.MissionChose)
 		{
 			((SpriteRenderer)this.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = this.Lock;
 			((SpriteRenderer)this.Stars.GetComponent(typeof(SpriteRenderer))).sprite = null;
 		}
-		if (this.Mission == flag && Button.application >= this.MissionChose)
+		if (this.Mission && Button.application >= this.MissionChose)
 		{
 			// Scores were loaded as floats, so the comparisons go through the runtime equality
 			// helper rather than int equality; a value outside 0 to 3 leaves the sprite unchanged.

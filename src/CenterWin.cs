@@ -32,9 +32,8 @@ public class CenterWin : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		this._Win = CenterWin.Win;
-		if (CenterWin.Win == flag)
+		if (CenterWin.Win)
 		{
 			// Runs every frame while Win stays true, so the win panel stays active and later
 			// frames destroy an already-destroyed sphere.

@@ -13,14 +13,13 @@ public class Menu : MonoBehaviour
 	/// </summary>
 	public virtual void OnTriggerEnter2D(Collider2D other)
 	{
-		bool flag = true;
 		if (other.collider2D.tag == "Player")
 		{
 			if (!this.Exit)
 			{
 				Application.LoadLevel(this.appLevel);
 			}
-			else if (this.Exit == flag)
+			else if (this.Exit)
 			{
 				Application.Quit();
 			}

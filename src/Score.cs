@@ -30,9 +30,8 @@ public class Score : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		this.applicationA = Button.application;
-		if (CenterWin.Win == flag)
+		if (CenterWin.Win)
 		{
 			// Unlocks only if this level is the furthest reached, so replaying an earlier level
 			// never raises progress.
