@@ -18,7 +18,7 @@ public class Control : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-		CircleAI.move = (float)this.max;
+		CircleAI.move = this.max;
 	}
 
 	public virtual void OnMouseUp()

@@ -53,12 +53,12 @@ public class Score : MonoBehaviour
 
 	public virtual void savestuff()
 	{
-		PlayerPrefs.SetFloat("Score" + this.LevelX, (float)Score.Stars);
+		PlayerPrefs.SetFloat("Score" + this.LevelX, Score.Stars);
 	}
 
 	public virtual void savestuffA()
 	{
-		PlayerPrefs.SetFloat("application", (float)Button.application);
+		PlayerPrefs.SetFloat("application", Button.application);
 	}
 
 	public virtual void loadstuff()
