@@ -26,18 +26,16 @@ public class Banner : MonoBehaviour
 		// one keeps the first banner from being created every frame.
 		if (StartRevMob.revmob != null && this.one)
 		{
-			RevMobBanner revMobBanner = StartRevMob.revmob.CreateBanner(RevMob.Position.Bottom, Screen.width / 4, Screen.height - 50, Screen.width / 2, 50);
-			revMobBanner.Show();
+			StartRevMob.revmob.CreateBanner(RevMob.Position.Bottom, Screen.width / 4, Screen.height - 50, Screen.width / 2, 50).Show();
 			this.one = false;
 		}
 		if (StartRevMob.revmob != null && this.time > 30f)
 		{
-			RevMobBanner revMobBanner2 = StartRevMob.revmob.CreateBanner(RevMob.Position.Bottom, Screen.width / 4, Screen.height - 50, Screen.width / 2, 50);
-			revMobBanner2.Show();
+			StartRevMob.revmob.CreateBanner(RevMob.Position.Bottom, Screen.width / 4, Screen.height - 50, Screen.width / 2, 50).Show();
 			this.time = 0f;
 		}
 		// Timing counts only while this object is updating in the scene.
-		this.time += 1f * Time.deltaTime;
+		this.time += Time.deltaTime;
 	}
 
 	public virtual void Main()
