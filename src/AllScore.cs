@@ -15,10 +15,7 @@ public class AllScore : MonoBehaviour
 	/// Indices 0 to 19 are filled in Start; a level index outside that range has no loaded score.
 	/// </summary>
 	[NonSerialized]
-	public static UnityScript.Lang.Array Levels = new UnityScript.Lang.Array(new System.Object[]
-	{
-		typeof(int)
-	});
+	public static UnityScript.Lang.Array Levels = new UnityScript.Lang.Array(typeof(int));
 
 	public virtual void Start()
 	{
