@@ -9,12 +9,12 @@ using UnityEngine;
 [Serializable]
 public class Button : MonoBehaviour
 {
+	public string LevelX;
+
 	/// <summary>
 	/// application is the count of unlocked levels beyond the first, saved as a float under
 	/// "application".
 	/// </summary>
-	public string LevelX;
-
 	[NonSerialized]
 	public static int application;
 
